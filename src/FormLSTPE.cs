@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace TalroNex
+{
+    public partial class FormLSTPE : Form
+    {
+
+    }
+}
