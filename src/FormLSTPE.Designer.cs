@@ -193,6 +193,57 @@ namespace TalroNex
         /// <param name="e"></param>
         private void buttonProtocolLoad_Click(object sender, EventArgs e)
         {
+            UInt64 ulTime = 0;
+            byte[] bytesDataMems = new byte[1024];
+            int nDataSize = 0;
+            bool bSendMode = false;
+
+            // 프로토콜 기록을 빌 때까지 한 줄씩 표시
+            while (ALTLSTPE.ALT_LSTPE_Protocol_Load(_nNetIndex, ref ulTime, bytesDataMems, ref nDataSize, ref bSendMode))
+            {
+                string strData = BitConverter.ToString(bytesDataMems, 0, nDataSize).Replace("-", " ");
+                TxbProtocol.AppendText(ulTime + " " + (bSendMode ? "송신" : "수신") + " " + strData + Environment.NewLine);
+            }
+        }
+
+        /// <summary>
+        /// 페이지 / 채널 / 밝기 값 적용 버튼
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtnChannelValueSend_Click(object sender, EventArgs e)
+        {
+            bool bReturn = byte.TryParse(CmbPageNumber.Text, out byte bytePage) && byte.TryParse(CmbChannelNumber.Text, out byte byteChannel)
+                && byte.TryParse(CmbChannelValue.Text, out byte byteValue) && ALTLSTPE.ALT_LSTPE_ChannelValueSend(_nNetIndex, bytePage, byteChannel, byteValue);
+            if (bReturn) tssLabelStatus.Text = "밝기 값 적용 성공";
+            else tssLabelStatus.Text = "밝기 값 적용 실패";
+        }
+
+        /// <summary>
+        /// 채널모드 불러오기 버튼
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtnLoadChannelMode_Click(object sender, EventArgs e)
+        {
+            byte byteChannelMode = 0;
+
+            bool bReturn = ALTLSTPE.ALT_LSTPE_ChannelModeRead(_nNetIndex, ref byteChannelMode);
+            if (bReturn) CmbChannelMode.Text = byteChannelMode.ToString();
+            if (bReturn) tssLabelStatus.Text = "채널모드 읽기 성공";
+            else tssLabelStatus.Text = "채널모드 읽기 실패";
+        }
+
+        /// <summary>
+        /// 채널모드 적용 버튼
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtnSaveChannelMode_Click(object sender, EventArgs e)
+        {
+            bool bReturn = byte.TryParse(CmbChannelMode.Text, out byte byteChannelMode) && ALTLSTPE.ALT_LSTPE_ChannelModeSend(_nNetIndex, byteChannelMode);
+            if (bReturn) tssLabelStatus.Text = "채널모드 적용 성공";
+            else tssLabelStatus.Text = "채널모드 적용 실패";
         }
 
         /// <summary>
@@ -237,17 +288,40 @@ namespace TalroNex
 
             if(bReturn) tssLabelStatus.Text = "읽기 성공";
             else tssLabelStatus.Text = "읽기 실패";
-            // 차등 출력 Enable 리스트박스에 표시
+            // 엔코더, 포토/TTL, 차등 출력 Enable 리스트박스에 표시
+            ShowEnables(kryptonCheckedListBox1, _byteEncEnables);
+            ShowEnables(kryptonCheckedListBox2, _bytePhotoEnables);
+            ShowEnables(kcListBoxDifferentialOut, _byteDiffEnables);
+        }
+
+        /// <summary>
+        /// Enable 값을 리스트박스에 표시 (0xff 이면 체크)
+        /// </summary>
+        private static void ShowEnables(ComponentFactory.Krypton.Toolkit.KryptonCheckedListBox listBox, byte[] byteEnables)
+        {
             bool bDifValueCheck = false;
-            for (int i = 0; i < _byteDiffEnables.Length; i++)
+            for (int i = 0; i < byteEnables.Length; i++)
             {
-                if (_byteDiffEnables[i] == 0xff)
+                if (byteEnables[i] == 0xff)
                     bDifValueCheck = true;
                 else
                     bDifValueCheck = false;
-                kcListBoxDifferentialOut.SetItemChecked(i, bDifValueCheck);
+                listBox.SetItemChecked(i, bDifValueCheck);
             }
+        }
 
+        /// <summary>
+        /// 리스트박스의 체크를 Enable 값으로 변경 (체크 0xff, 아니면 0)
+        /// </summary>
+        private static void ReadEnables(ComponentFactory.Krypton.Toolkit.KryptonCheckedListBox listBox, byte[] byteEnables)
+        {
+            for (int i = 0; i < byteEnables.Length; i++)
+            {
+                if (listBox.GetItemChecked(i))
+                    byteEnables[i] = 0xff;
+                else
+                    byteEnables[i] = 0;
+            }
         }
 
         /// <summary>
@@ -259,14 +333,10 @@ namespace TalroNex
         {
             bool bReturn = false;
 
-            // 차등 출력 Enable 리스트박스의 값을 byte로 변경
-            for (int i = 0; i < _byteDiffEnables.Length; i++)
-            {
-                if (kcListBoxDifferentialOut.GetItemChecked(i))
-                    _byteDiffEnables[i] = 0xff;
-                else
-                    _byteDiffEnables[i] = 0;
-            }
+            // 엔코더, 포토/TTL, 차등 출력 Enable 리스트박스의 값을 byte로 변경
+            ReadEnables(kryptonCheckedListBox1, _byteEncEnables);
+            ReadEnables(kryptonCheckedListBox2, _bytePhotoEnables);
+            ReadEnables(kcListBoxDifferentialOut, _byteDiffEnables);
 
             bReturn = ALTTDIVIDER.ALT_TDIV_ConfigEnableSend(_nNetIndex, _bMapEnable, _bEncDivEnable, _bTimerEnable,_byteEncEnables, _bytePhotoEnables, _byteDiffEnables);
         }
@@ -583,6 +653,7 @@ namespace TalroNex
             this.BtnChannelValueSend.TabIndex = 19;
             this.BtnChannelValueSend.Text = "적용";
             this.BtnChannelValueSend.UseVisualStyleBackColor = true;
+            this.BtnChannelValueSend.Click += new System.EventHandler(this.BtnChannelValueSend_Click);
             // 
             // groupBox2
             // 
@@ -604,6 +675,7 @@ namespace TalroNex
             this.BtnLoadChannelMode.TabIndex = 22;
             this.BtnLoadChannelMode.Text = "불러오기";
             this.BtnLoadChannelMode.UseVisualStyleBackColor = true;
+            this.BtnLoadChannelMode.Click += new System.EventHandler(this.BtnLoadChannelMode_Click);
             // 
             // CmbChannelMode
             // 
@@ -630,6 +702,7 @@ namespace TalroNex
             this.BtnSaveChannelMode.TabIndex = 19;
             this.BtnSaveChannelMode.Text = "적용";
             this.BtnSaveChannelMode.UseVisualStyleBackColor = true;
+            this.BtnSaveChannelMode.Click += new System.EventHandler(this.BtnSaveChannelMode_Click);
             // 
             // TxbProtocol
             // 
