@@ -114,9 +114,13 @@ namespace TalroNex
         /// <param name="e"></param>
         private void buttonConnect_Click(object sender, EventArgs e)
         {
+            // 이전 연결 시도의 인덱스 해제
+            if (_nNetIndex >= 0) ALTTDIVIDER.ALT_TDIV_Close(_nNetIndex);
             _nNetIndex = ALTTDIVIDER.ALT_TDIV_Create();
 
-            if (System.Net.IPAddress.TryParse(maskedTextBoxIPAddress.Text, out System.Net.IPAddress _ip))
+            // 빈 자리와 앞자리 0 제거 (0으로 시작하면 8진수로 읽힘)
+            string strIP = System.Text.RegularExpressions.Regex.Replace(maskedTextBoxIPAddress.Text.Replace(" ", ""), @"\b0+(?=\d)", "");
+            if (System.Net.IPAddress.TryParse(strIP, out System.Net.IPAddress _ip))
             {
                 bool bReturn = ALTTDIVIDER.ALT_TDIV_Lan_Start(_nNetIndex, true, _ip.ToString(), (int)nudPort.Value);
                 if (bReturn)
@@ -345,7 +349,7 @@ namespace TalroNex
 
         private void buttonDifferentialOutRead_Click(object sender, EventArgs e)
         {
-            byte nDiff_Index = 0;
+            byte nDiff_Index = (byte)_differentialOut._nDiffIndex;
             byte nDiff_Out_Source = 0;
 
             bool bDiff_Out_Repeat = false;
@@ -475,11 +479,11 @@ namespace TalroNex
             // maskedTextBoxIPAddress
             // 
             this.maskedTextBoxIPAddress.Location = new System.Drawing.Point(197, 28);
-            this.maskedTextBoxIPAddress.Mask = "###.###.##.##";
+            this.maskedTextBoxIPAddress.Mask = "###.###.###.###";
             this.maskedTextBoxIPAddress.Name = "maskedTextBoxIPAddress";
             this.maskedTextBoxIPAddress.Size = new System.Drawing.Size(137, 21);
             this.maskedTextBoxIPAddress.TabIndex = 2;
-            this.maskedTextBoxIPAddress.Text = "1921681010";
+            this.maskedTextBoxIPAddress.Text = "192168 10 10";
             // 
             // nudPort
             // 

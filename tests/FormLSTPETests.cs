@@ -57,9 +57,9 @@ namespace TalroNex.Tests
 
         string DeviceLine() => device.StandardOutput.ReadLine();
 
-        void Connect()
+        void Connect(string ip = "127000000001")
         {
-            Get<MaskedTextBox>("maskedTextBoxIPAddress").Text = "1270000001";
+            Get<MaskedTextBox>("maskedTextBoxIPAddress").Text = ip;
             Get<NumericUpDown>("nudPort").Value = port;
             Click("buttonConnect");
         }
@@ -81,7 +81,8 @@ namespace TalroNex.Tests
         public void Connect_ReportsSuccessAndSwapsButtons()
         {
             StartDevice();
-            Connect();
+            // octets typed short, the rest of each field left blank
+            Connect("127  0  0  1");
             Assert.Equal("연결 성공", Status);
             Assert.False(Get<Button>("buttonConnect").Enabled);
             Assert.True(Get<Button>("buttonDisconnect").Enabled);
@@ -185,21 +186,29 @@ namespace TalroNex.Tests
         {
             StartDevice();
             Connect();
-            GridItem item = DelayTimeItem();
-            // the grid's own entry takes the typed text as the user's edit does
-            item.GetType().GetMethod("SetValue").Invoke(item, new object[] { "100", null });
-            Assert.StartsWith("diff out send", DeviceLine());
+            Edit("_nDiffIndex", "1");
+            DeviceLine();
+            Edit("_nDelayTime", "100");
+            Assert.StartsWith("diff out send 01", DeviceLine());
             form._differentialOut._nDelayTime = 0;
             Reconnect();
             Click("buttonDifferentialOutRead");
-            Assert.Equal(100, DelayTimeItem().Value);
+            Assert.Equal(100, Item("_nDelayTime").Value);
+            Assert.Equal(1, Item("_nDiffIndex").Value);
         }
 
-        GridItem DelayTimeItem()
+        // the grid's own entry takes the typed text as the user's edit does
+        void Edit(string name, string text)
+        {
+            GridItem item = Item(name);
+            item.GetType().GetMethod("SetValue").Invoke(item, new object[] { text, null });
+        }
+
+        GridItem Item(string name)
         {
             GridItem root = Get<XPropListCtrl.XPropList>("propListDifferentialOut").SelectedGridItem;
             while (root.Parent != null) root = root.Parent;
-            return Flatten(root).First(i => i.PropertyDescriptor?.Name == "_nDelayTime");
+            return Flatten(root).First(i => i.PropertyDescriptor?.Name == name);
         }
 
         static IEnumerable<GridItem> Flatten(GridItem item) => new[] { item }.Concat(item.GridItems.Cast<GridItem>().SelectMany(Flatten));
