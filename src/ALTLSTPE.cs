@@ -64,14 +64,11 @@ namespace TalroNex
         [System.Runtime.InteropServices.DllImport("ALT_LSTPE.dll")]
         public static extern bool ALT_LSTPE_ChannelModeSend(int nIndex, byte byteChannelMode);
 
-        /// <summary>
-        /// The array parameter takes MAC address bytes despite its name.
-        /// </summary>
         [System.Runtime.InteropServices.DllImport("ALT_LSTPE.dll")]
-        public static extern bool ALT_LSTPE_ReadMACAddress(int nIndex, byte[] byteChannelModes);
+        public static extern bool ALT_LSTPE_ReadMACAddress(int nIndex, byte[] byteMACs);
 
         [System.Runtime.InteropServices.DllImport("ALT_LSTPE.dll")]
-        public static extern bool ALT_LSTPE_SendMACAddress(int nIndex, byte[] byteChannelModes);
+        public static extern bool ALT_LSTPE_SendMACAddress(int nIndex, byte[] byteMACs);
 
         [System.Runtime.InteropServices.DllImport("ALT_LSTPE.dll")]
         public static extern bool ALT_LSTPE_RunCodeSend(int nIndex, byte byteRunCode);
