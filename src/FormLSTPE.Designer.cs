@@ -391,12 +391,6 @@ namespace TalroNex
 
         private void propListDifferentialOut_PropertyValueChanged(object sender, EventArgs e)
         {
-            XPropListCtrl.XPropEditor xe = sender as XPropListCtrl.XPropEditor;
-            XPropListCtrl.PropertyGridValueEditedEventArgs ee = e as XPropListCtrl.PropertyGridValueEditedEventArgs;
-            string Name = ee.Editor.PropertyName;
-            string Type = ee.Editor.EditedType.ToString();
-            string Value = ee.Value.ToString();
-
             // 차등출력 설정값 보내기
             bool bReturn = ALTTDIVIDER.ALT_TDIV_DiffOutDataSend(_nNetIndex, (byte)_differentialOut._nDiffIndex, (byte)_differentialOut._nDiffOutSource, _differentialOut._bDiffOutRepeat, _differentialOut._bDiffOutPole, (byte)_differentialOut._nDiffOutReverse, (ulong)_differentialOut._ulDiffOutOffset, (byte)_differentialOut._nDiffOutTriggerNum, (ulong)_differentialOut._ulDiffOutDistance, (ushort)_differentialOut._nDelayTime, (ushort)_differentialOut._nActiveTime, (ulong)_differentialOut._ulDiffOutCount, _differentialOut._bDiffZCheck, _differentialOut._bInEncOut, _differentialOut._bADSeqSelect);
 

@@ -1,24 +1,12 @@
 // Stand-in for the XPropListCtrl property list: a System.Windows.Forms.PropertyGrid that edits the
-// selected objects' properties and reports each edit as PropertyValueChanged, with the editor as
-// sender. The look-and-feel properties are kept as plain values and change nothing.
+// selected objects' properties and reports each edit as PropertyValueChanged. The look-and-feel
+// properties are kept as plain values and change nothing.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace XPropListCtrl
 {
-    public class XPropEditor
-    {
-        public string PropertyName { get; set; }
-        public Type EditedType { get; set; }
-    }
-
-    public class PropertyGridValueEditedEventArgs : EventArgs
-    {
-        public XPropEditor Editor { get; set; }
-        public object Value { get; set; }
-    }
-
     public class XPropList : PropertyGrid
     {
         public Color ColorHeaderFront { get; set; }
@@ -45,8 +33,7 @@ namespace XPropListCtrl
         protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e)
         {
             base.OnPropertyValueChanged(e);
-            XPropEditor editor = new XPropEditor { PropertyName = e.ChangedItem.PropertyDescriptor.Name, EditedType = e.ChangedItem.PropertyDescriptor.PropertyType };
-            PropertyValueChanged?.Invoke(editor, new PropertyGridValueEditedEventArgs { Editor = editor, Value = e.ChangedItem.Value });
+            PropertyValueChanged?.Invoke(this, e);
         }
     }
 }
