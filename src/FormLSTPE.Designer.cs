@@ -303,14 +303,14 @@ namespace TalroNex
         /// </summary>
         private static void ShowEnables(ComponentFactory.Krypton.Toolkit.KryptonCheckedListBox listBox, byte[] byteEnables)
         {
-            bool bDifValueCheck = false;
+            bool bValueCheck = false;
             for (int i = 0; i < byteEnables.Length; i++)
             {
                 if (byteEnables[i] == 0xff)
-                    bDifValueCheck = true;
+                    bValueCheck = true;
                 else
-                    bDifValueCheck = false;
-                listBox.SetItemChecked(i, bDifValueCheck);
+                    bValueCheck = false;
+                listBox.SetItemChecked(i, bValueCheck);
             }
         }
 
